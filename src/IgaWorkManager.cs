@@ -28,6 +28,7 @@ public class IgaWorkManager : MonoBehaviour {
 	void Start () {
 
         IgaworksUnityPluginAOS.Common.startSession();
+        CheckID();
 
         // These handlers are assigned in Start, after the listeners are registered in Awake.
         IgaworksUnityPluginAOS.onGetRewardInfo getRewardInfoHandler = new IgaworksUnityPluginAOS.onGetRewardInfo(mOnGetRewardInfo);
