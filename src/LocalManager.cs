@@ -867,9 +867,8 @@ public class LocalManager : MonoBehaviour
 			albaTxts [16].text = "65kgに活性化";
 			albaTxts [17].text = "マッスル型専用バイト";
 			albaTxts [18].text = "セクシー型専用バイト";
-			// The upper bound is inclusive, so this also touches albaTxts[19], which no branch
-			// gives text. The array therefore needs at least 20 elements when Japanese is chosen.
-			for (int i = 10; i <= 19; i++) {
+			// The upper bound is inclusive and stops at albaTxts[18], the last job label.
+			for (int i = 10; i <= 18; i++) {
 				albaTxts [i].fontSize = 30;			
 			}
 
