@@ -54,7 +54,7 @@ public class ExerManager : MonoBehaviour
     GameObject exerCharacter;
     bool exerStart;
     bool buttonLock; // 운동할 때 버튼의 잠금 상태
-    bool changeBody; // 체중 85kg, 70kg에 도달했을 때의 상태 확인
+    bool changeBody; // 체중 85kg, 70kg, 55kg에 도달했을 때의 상태 확인
     bool lastBody; // 체중 55kg에 도달했을 때의 상태 확인
     int checkBody;
 
@@ -625,8 +625,9 @@ public class ExerManager : MonoBehaviour
 
             else if(w == 55)
             {
-                // At 55 kg nothing changes here. EndExer opens the final body choice panel, where
-                // the player picks body state 3 or 4.
+                // At 55 kg the body sprite stays. EndExer shows the body-change panel with the
+                // stage-3 refund, then the final body choice, where the player picks state 3 or 4.
+                changeBody = true;
                 lastBody = true;
             }
 
