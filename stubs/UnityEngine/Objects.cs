@@ -28,6 +28,7 @@ namespace UnityEngine
         {
             var gameObject = (GameObject)obj;
             SceneManager.objects.Remove(gameObject);
+            gameObject.transform.SetParent(null);
             foreach (var behaviour in gameObject.components.OfType<MonoBehaviour>())
             {
                 SceneManager.behaviours.Remove(behaviour);
