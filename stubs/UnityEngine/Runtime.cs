@@ -193,14 +193,15 @@ namespace UnityEngine
         {
             Time.deltaTime = deltaTime;
             Time.now += deltaTime;
-            foreach (var behaviour in SceneManager.behaviours.ToList())
+            var behaviours = SceneManager.behaviours.ToList();
+            foreach (var behaviour in behaviours)
             {
                 if (!behaviour.destroyed && behaviour.gameObject.activeInHierarchy)
                 {
                     behaviour.Send("Update");
                 }
             }
-            foreach (var behaviour in SceneManager.behaviours.ToList())
+            foreach (var behaviour in behaviours)
             {
                 behaviour.RunTimers();
             }
