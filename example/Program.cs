@@ -55,12 +55,32 @@ public static class MainScene
         ["LocalManager.episodeTxts"] = 41, ["LocalManager.skillTxts"] = 6, ["LocalManager.refundTxts"] = 3,
     };
 
+    /// <summary>The button wired to each method that a button gates, as the editor wires it, by the typed argument.</summary>
+    static readonly Dictionary<string, Func<int, object>> buttons = new Dictionary<string, Func<int, object>>
+    {
+        ["AlbaManager.ButtonUpgradeAlba"] = n => Get<AlbaManager>().albaBtns[n],
+        ["MealManager.ButtonUpgradeMeal"] = n => Get<MealManager>().mealBtns[n],
+        ["ExerManager.ButtonGetExer"] = n => Get<ExerManager>().exerBtns[n],
+        ["FashionManager.ButtonBuyFashion"] = n => Get<FashionManager>().itemBuyButton.ElementAtOrDefault(FashionSlot(n)),
+        ["FashionManager.ButtonWearFashion"] = n => Get<FashionManager>().itemWearButton.ElementAtOrDefault(FashionSlot(n)),
+        ["FriendManager.ButtonGetFriend"] = n => Get<FriendManager>().friendUpgradeBtns[n],
+        ["FriendManager.ButtonSuperUpgrade"] = n => Get<FriendManager>().superUpgradeBtns[n],
+        ["FriendManager.ButtonShowFriend"] = n => Get<FriendManager>().friendShowBtns[n],
+        ["FriendManager.ButtonGetDumbbell"] = n => Get<FriendManager>().getDumbbellButton,
+        ["MissionManager.ButtonClearMission"] = n => Get<MissionManager>().missionBtns[n],
+        ["ShopManager.ButtonBuySkill"] = n => Get<ShopManager>().skillBtns[n],
+    };
+
     static Dictionary<string, MonoBehaviour> managers = new Dictionary<string, MonoBehaviour>();
+
+    /// <summary>While the app is in the background, no frames run.</summary>
+    static bool paused;
 
     /// <summary>Starts the game with its PlayerPrefs kept at prefsPath.</summary>
     public static void Start(string prefsPath)
     {
         PlayerPrefs.path = prefsPath;
+        paused = false;
         Host.Register("Main", Build);
         Host.Boot("Main");
     }
@@ -82,6 +102,7 @@ public static class MainScene
         exer.exerTimeSlider.value = 10;
         exer.playExerSpeed = 2;
         exer.mainSprites.SetActive(true);
+        Array.ForEach(Get<AlbaManager>().albaBtns, button => button.interactable = false);
         Get<FriendManager>().getDumbbellButton.gameObject.SetActive(false);
     }
 
@@ -135,7 +156,7 @@ public static class MainScene
 
     public static void Wait(float seconds)
     {
-        for (int frame = (int)Math.Round(seconds / FrameTime); frame > 0 && Application.isPlaying; frame--)
+        for (int frame = (int)Math.Round(seconds / FrameTime); frame > 0 && Application.isPlaying && !paused; frame--)
         {
             Host.Frame(FrameTime);
         }
@@ -160,7 +181,8 @@ public static class MainScene
                 return;
             case "pause":
             case "resume":
-                Host.Pause(words[0] == "pause");
+                paused = words[0] == "pause";
+                Host.Pause(paused);
                 return;
             case "offer":
                 IgaworksUnityPluginAOS.CompleteOffer(int.Parse(words[1]));
@@ -184,8 +206,31 @@ public static class MainScene
             Console.WriteLine(manager == null ? "unknown manager or command: " + words[0] : "unknown method: " + words[0]);
             return;
         }
-        method.Invoke(manager, method.GetParameters().Select((p, i) => (object)int.Parse(words[i + 1])).ToArray());
+        var arguments = method.GetParameters().Select((p, i) => (object)int.Parse(words[i + 1])).ToArray();
+        if (buttons.TryGetValue(words[0], out var button) && !IsOn(button(arguments.Length > 0 ? (int)arguments[0] : 0)))
+        {
+            Console.WriteLine("the button is off: " + line.Trim());
+            return;
+        }
+        method.Invoke(manager, arguments);
         Host.Frame(FrameTime);
+    }
+
+    /// <summary>The outfit slot of item num, as ButtonBuyFashion turns it; -1 for the plain outfits 0, 20 and 30.</summary>
+    static int FashionSlot(int num)
+    {
+        return num >= 1 && num <= 15 ? num - 1 : num >= 21 && num <= 23 ? num - 6 : num >= 31 && num <= 33 ? num - 13 : -1;
+    }
+
+    /// <summary>A tap reaches a button only when it is active in the hierarchy and, for a Button, interactable.</summary>
+    static bool IsOn(object button)
+    {
+        return button switch
+        {
+            Button b => b.gameObject.activeInHierarchy && b.interactable,
+            GameObject g => g.activeInHierarchy,
+            _ => true,
+        };
     }
 
     static void Show(string name)

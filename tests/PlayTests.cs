@@ -73,7 +73,7 @@ public class PlayTests : GameTest
     [Fact]
     public void At55TheRefundAndTheFinalBodyChoiceFollow()
     {
-        Saved(("PlayerWeight", 56), ("PlayerKcal", 10), ("PlayerHealth", "100000"), ("OwnFashionItem_9", 1));
+        Saved(("PlayerWeight", 56), ("PlayerKcal", 10), ("PlayerHealth", "100000"), ("PlayerBodyState", 2), ("OwnFashionItem_9", 1));
         var exer = Get<ExerManager>();
         Do("ExerManager.ButtonGetExer 8", "ExerManager.TouchExer", "wait 10.2");
         Assert.True(exer.lastBodyPanel.activeSelf);
@@ -96,7 +96,7 @@ public class PlayTests : GameTest
     [Fact]
     public void ReviewPromptOpensTheStoreOnceChosen()
     {
-        Saved(("PlayerWeight", 85), ("PlayerKcal", 10), ("PlayerHealth", "100000"));
+        Saved(("PlayerWeight", 85), ("PlayerKcal", 10), ("PlayerHealth", "100000"), ("PlayerBodyState", 1));
         Do("ExerManager.ButtonGetExer 4", "ExerManager.TouchExer", "wait 10.2");
         Assert.True(Get<ExerManager>().reviewPanel.activeSelf);
         Do("ExerManager.ButtonCancelReview");
@@ -215,6 +215,15 @@ public class PlayTests : GameTest
         Assert.Equal("1", Data.dumbbellTxt.text);
         Assert.Equal("90kg 달성", mission.missionInfoTxt[0].text);
         Assert.False(mission.missionBtns[0].interactable);
+    }
+
+    [Fact]
+    public void UnreachedMissionIsRefused()
+    {
+        Saved(("PlayerCharm", 5));
+        Assert.Equal("the button is off: MissionManager.ButtonClearMission 2\n", Output("MissionManager.ButtonClearMission 2"));
+        Assert.Equal("0", Data.dumbbellTxt.text);
+        Assert.Equal(0, PlayerPrefs.GetInt("PlayerMissionLevel2"));
     }
 
     [Fact]

@@ -156,10 +156,12 @@ public class StartTests : GameTest
     [Fact]
     public void PauseAndResumeEndAndRestartTheSessionAndSave()
     {
-        Returning();
+        Saved(("PlayerFriendLevel0", 1));
         Do("AlbaManager.ButtonUpgradeAlba 0", "pause");
         Assert.False(IgaworksUnityPluginAOS.sessionStarted);
         Assert.Contains("\"PlayerGold\":\"0\"", File.ReadAllText(prefs));
+        Do("wait 3");
+        Assert.Equal("0원", Data.goldTxt.text);
         Do("resume");
         Assert.True(IgaworksUnityPluginAOS.sessionStarted);
     }
