@@ -44,7 +44,7 @@ public class DataManager : MonoBehaviour
     private int charm; //플레이어 매력지수
     private int dumbbell; //보유중인 아령양
     private int playerKg; //플레이어 몸무게
-    private int playerKcal; //현재 섭취한 칼로리
+    private ulong playerKcal; //현재 섭취한 칼로리
     private int playerStatus; //현재 플레이어 체형상황
 
     private int[] albaLv; //아르바이트 레벨 저장
@@ -277,7 +277,19 @@ public class DataManager : MonoBehaviour
         charm = PlayerPrefs.GetInt("PlayerCharm");
         dumbbell = PlayerPrefs.GetInt("PlayerDumbbell");
         playerKg = PlayerPrefs.GetInt("PlayerWeight");
-        playerKcal = PlayerPrefs.GetInt("PlayerKcal");
+        //만약 칼로리가 인트형이라면 ulong으로 바꾸어준다
+        if (PlayerPrefs.GetInt("PlayerKcal") > 0)
+        {
+            int temp = PlayerPrefs.GetInt("PlayerKcal");
+            PlayerPrefs.SetString("PlayerKcal", temp.ToString());
+            String str_kcal = PlayerPrefs.GetString("PlayerKcal");
+            playerKcal = ulong.Parse(str_kcal);
+        }
+        else
+        {
+            String str_kcal = PlayerPrefs.GetString("PlayerKcal");
+            playerKcal = ulong.Parse(str_kcal);
+        }
         momCardLv = PlayerPrefs.GetInt("PlayerMomLevel");
         playerStatus = PlayerPrefs.GetInt("PlayerBodyState");
 
@@ -430,10 +442,10 @@ public class DataManager : MonoBehaviour
     }
 
     //칼로리 변경시
-    public void SetKcal(int gKcal)
+    public void SetKcal(ulong gKcal)
     {
         playerKcal = gKcal;
-        PlayerPrefs.SetInt("PlayerKcal", playerKcal);
+        PlayerPrefs.SetString("PlayerKcal", playerKcal.ToString());
     }
 
     //알바레벨 변경시
@@ -638,7 +650,7 @@ public class DataManager : MonoBehaviour
         return playerKg;
     }
 
-    public int GetKcal()
+    public ulong GetKcal()
     {
         return playerKcal;
     }

@@ -3407,7 +3407,7 @@ public class ExerManager : MonoBehaviour
         albaMgr.touchStart = true;
         // The remaining bar is saved here at session end, not on every tap. Calories burned
         // mid-session are stored only when it finishes.
-        dataMgr.SetKcal((int)kcalSlider.value);
+        dataMgr.SetKcal((ulong)kcalSlider.value);
         // Unlocks before SetExerData below, so the exercise buttons can be re-enabled by price.
         buttonLock = false;
 

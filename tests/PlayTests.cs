@@ -50,7 +50,7 @@ public class PlayTests : GameTest
         Assert.True(exer.exerSprites.activeSelf);
         Do("wait 0.7");
         Assert.True(exer.mainSprites.activeSelf);
-        Assert.Equal(1990, PlayerPrefs.GetInt("PlayerKcal"));
+        Assert.Equal("1990", PlayerPrefs.GetString("PlayerKcal"));
     }
 
     [Fact]
@@ -111,6 +111,19 @@ public class PlayTests : GameTest
         Do("ExerManager.ButtonGetExer 4", "ExerManager.TouchExer", "wait 10.2");
         Assert.Equal("74kg", Data.weightTxt.text);
         Assert.False(Get<ExerManager>().reviewPanel.activeSelf);
+    }
+
+    [Fact]
+    public void CaloriesLeftPastTheIntRangeAreSavedAndAnIntSaveStillLoads()
+    {
+        Saved(("PlayerWeight", 47), ("PlayerKcal", 10), ("PlayerHealth", "100000000"), ("PlayerBodyState", 4), ("PlayerSexyBody", 1));
+        var exer = Get<ExerManager>();
+        Assert.StartsWith("10/", exer.kcalSliderTxt.text);
+        Do("ExerManager.ButtonGetExer 16", "ExerManager.TouchExer", "ExerManager.TouchExer", "wait 10.2");
+        var left = exer.kcalSliderTxt.text;
+        Assert.StartsWith("119억", left);
+        Restart();
+        Assert.Equal(left, Get<ExerManager>().kcalSliderTxt.text);
     }
 
     [Fact]
