@@ -231,6 +231,7 @@ public class DataManager : MonoBehaviour
         SetKcal(1000);
         SetHealth(0);
         SetGold(100);
+        PlayerPrefs.SetInt("CheckTime", 0);
 
         // Opens the language choice; ButtonSelectLan then shows the tutorial because isNew is
         // true.

@@ -113,10 +113,12 @@ public class StartTests : GameTest
     public void DeletingAllKeysMakesTheNextStartANewGame()
     {
         Returning();
-        Do("AlbaManager.ButtonUpgradeAlba 0", "DataManager.ButtonDeleteKeyAll", "quit");
-        MainScene.Start(prefs);
+        Do("AlbaManager.ButtonUpgradeAlba 0", "DataManager.ButtonDeleteKeyAll");
+        Restart(("SaveTime", DateTime.Now.AddMinutes(-30).ToBinary().ToString()));
         Assert.True(Data.lanPanel.activeSelf);
+        Assert.False(Data.noticePanel.activeSelf);
         Assert.Equal("100", PlayerPrefs.GetString("PlayerGold"));
+        Assert.Equal("0", PlayerPrefs.GetString("PlayerHealth"));
         Assert.Equal(0, PlayerPrefs.GetInt("PlayerAlbaLevel0"));
     }
 
