@@ -888,6 +888,10 @@ public class AlbaManager : MonoBehaviour
                         }
                         newMarkerOn = true;
                     }
+                    else if (albaBtns[i].interactable)
+                    {
+                        albaBtns[i].interactable = false;
+                    }
                 }
                 else
                 {
@@ -922,6 +926,10 @@ public class AlbaManager : MonoBehaviour
                             newImage.SetActive(true);
                         }
                         newMarkerOn = true;
+                    }
+                    else if (albaBtns[i].interactable)
+                    {
+                        albaBtns[i].interactable = false;
                     }
                 }
                 else

@@ -140,9 +140,10 @@ public class FashionManager : MonoBehaviour {
 		}
 
 		// pState selects both the character object and the animator used by ChangeAnim, so it must
-		// be set on every branch before this line.
-		mainAnim = mainCharacter [pState].GetComponentInChildren<Animator> ();
+		// be set on every branch before this line. The character is shown first, because the
+		// animator lookup skips inactive objects.
 		mainCharacter [pState].SetActive (true);
+		mainAnim = mainCharacter [pState].GetComponentInChildren<Animator> ();
 		dataMgr.SetBodyState (pState);
 		// Runs after SetBodyState so the price check reads the body state just chosen.
 		CheckFashionLock ();

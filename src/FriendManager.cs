@@ -195,7 +195,7 @@ public class FriendManager : MonoBehaviour {
         } else if (friendLevel[0] == 9) {
             autoGoldReward = 25000;
             requiredCharm[0] = 2500;
-            addReward[0] = 10000;
+            addReward[0] = 5000;
             requiredDumbbell[0] = 0;
         } else if (friendLevel[0] == 10) {//10강이상은 덤벨로 업글
             autoGoldReward = 30000;
@@ -404,7 +404,7 @@ public class FriendManager : MonoBehaviour {
         } else if (friendLevel[1] == 9) {
             autoHealthReward = 22000;
             requiredCharm[1] = 10000;
-            addReward[1] = 8000;
+            addReward[1] = 3000;
             requiredDumbbell[1] = 0;
         } else if (friendLevel[1] == 10) {  //10강이상은 덤벨로 업글
             autoHealthReward = 25000;

@@ -48,8 +48,8 @@ public class IgaWorkManager : MonoBehaviour {
         virtualDumbbell = int.Parse(quantity);
         StartCoroutine(ShowRewardNotice(virtualDumbbell));
 
-        // The reward is confirmed right away, while the dumbbells are added only when the notice
-        // coroutine ends, about two seconds later.
+        // The reward is confirmed right away; the notice coroutine has already added the
+        // dumbbells.
         IgaworksUnityPluginAOS.Common.didGiveRewardItem(cv, rewardkey);
     }
 
@@ -144,17 +144,17 @@ public class IgaWorkManager : MonoBehaviour {
             dumbbellRewardTxt.fontSize = 45;
         }
 
+        // The dumbbells are added before the notice's two-second wait, so a reward already
+        // confirmed is kept even if the app closes during the notice.
+        int pDumbell = dataMgr.GetDumbbell();
+        pDumbell += num;
+        dataMgr.SetDumbbell(pDumbell);
+
         rewardNoticePanel.SetActive(true);
         
         yield return new WaitForSeconds(2.0f);
 
         rewardNoticePanel.SetActive(false);
-
-        // The stock is read only after the two-second wait, so a change made to it during the
-        // notice is kept rather than overwritten.
-        int pDumbell = dataMgr.GetDumbbell();
-        pDumbell += num;
-        dataMgr.SetDumbbell(pDumbell);
 
         virtualDumbbell = 0;
     }

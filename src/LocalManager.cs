@@ -249,7 +249,7 @@ public class LocalManager : MonoBehaviour
 			// Lock label ranges: index 0 is the below-55kg note, 1 to 4 are XL, 5 to 8 are L, 9 to
 			// 15 are M, 16 to 19 are muscle type and 20 to 23 are sexy type. The groups follow the
 			// outfit order, so they must stay aligned with fashionBuyTxts.
-			fashionLockTxts [0].text = "55gk 이하\n착용 불가";
+			fashionLockTxts [0].text = "55kg 이하\n착용 불가";
 			fashionLockTxts [1].text = "사이즈 XL\n(99kg~86kg)";
 			fashionLockTxts [2].text = "사이즈 XL\n(99kg~86kg)";
 			fashionLockTxts [3].text = "사이즈 XL\n(99kg~86kg)";

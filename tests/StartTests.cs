@@ -151,8 +151,10 @@ public class StartTests : GameTest
         Do("IgaWorkManager.ShowIgaOfferWall", "closeoffers", "wait 2.1");
         Assert.Equal("3", Data.dumbbellTxt.text);
 
+        Do("IgaWorkManager.ShowIgaOfferWall", "offer 2", "closeoffers");
         Restart(("USERID", "abcdefPlayer"));
         Assert.Equal("abcdefPlayer", IgaworksUnityPluginAOS.userId);
+        Assert.Equal("5", Data.dumbbellTxt.text);
     }
 
     [Fact]

@@ -96,14 +96,15 @@ namespace UnityEngine
             return components.OfType<T>().FirstOrDefault() ?? (T)(object)AddComponent(typeof(T));
         }
 
+        /// <summary>As in the engine, inactive objects are skipped.</summary>
         public T GetComponentInChildren<T>()
         {
-            return FindInChildren<T>() ?? GetComponent<T>();
+            return activeInHierarchy ? FindInChildren<T>() ?? GetComponent<T>() : default;
         }
 
         T FindInChildren<T>()
         {
-            return components.OfType<T>().Concat(transform.children.Select(c => c.gameObject.FindInChildren<T>())).FirstOrDefault(c => c != null);
+            return !activeInHierarchy ? default : components.OfType<T>().Concat(transform.children.Select(c => c.gameObject.FindInChildren<T>())).FirstOrDefault(c => c != null);
         }
     }
 
