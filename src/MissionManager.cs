@@ -13,32 +13,32 @@ public class MissionManager : MonoBehaviour {
 	/// Supplies the mission levels, player stats, language number and dumbbell count that this
 	/// class reads and writes.
 	/// </summary>
-	public DataManager dataMgr;                                             //DataManager.
+	public DataManager dataMgr;
     public SoundManager soundMgr;
 
 	/// <summary>
 	/// Every UI array here is indexed by slot number, so each needs at least five entries in slot
 	/// order. A shorter array throws when that slot is refreshed.
 	/// </summary>
-	public Text[] missionInfoTxt;											//MissionInfoTxt.
-	public Text[] rewardTxt;												//RewardTxt.
+	public Text[] missionInfoTxt;
+	public Text[] rewardTxt;
 	/// <summary>
 	/// A button's interactable flag also serves as the "reward claimable" state. The marker loop in
 	/// SetMissionData reads it back, so it has to be kept current.
 	/// </summary>
-	public Button[] missionBtns;											//MissionBtns.
-	public GameObject newImage;												//NewImage.
+	public Button[] missionBtns;
+	public GameObject newImage;
 
 	/// <summary>
 	/// This is a cached copy of each slot's level. SetMissionData reloads it from dataMgr before
 	/// any use, so the data manager holds the real value.
 	/// </summary>
-	private int[] missionLv = new int[5];									//MissionLv.
+	private int[] missionLv = new int[5];
 	/// <summary>
 	/// Each entry stays 0 until SetMissionData has run for that slot at a level that has a reward.
 	/// For levels past a slot's table, the previous value is kept.
 	/// </summary>
-	private int[] rewardDumbbell = new int[5];								//RewardDumbbell.
+	private int[] rewardDumbbell = new int[5];
 	
 
 
@@ -48,7 +48,7 @@ public class MissionManager : MonoBehaviour {
 	/// missionLv throws. The marker is correct only after every slot has been refreshed at least
 	/// once, because the other slots' buttons keep the state from their last refresh.
 	/// </summary>
-	public void SetMissionData(int num)										//SetMissionData.
+	public void SetMissionData(int num)
 	{
         
 		// Reading the level again here is what lets ButtonClearMission show the next goal right
@@ -257,7 +257,7 @@ public class MissionManager : MonoBehaviour {
 
         // Recomputed from scratch on every refresh so the marker turns off once no button is
         // claimable. Otherwise a single earlier claimable slot would leave it on.
-        bool isNew = false;                                                 //IsNew.
+        bool isNew = false;
         // Scans every button, not only slot num, so refreshing one slot can change the marker
         // because of another slot.
         for (int i = 0; i < missionBtns.Length; i++)                        //반복문, i는 0, i가  배열의길이만큼 반복, i 는 1씩 증가.
