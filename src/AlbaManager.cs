@@ -1218,83 +1218,83 @@ public class AlbaManager : MonoBehaviour
         {
             if (albaFriendAdd == 1)
             {
-                totalAlbaReward = (ulong)((float)totalAlbaReward * 1.05f);
+                totalAlbaReward = (ulong)(totalAlbaReward * 1.05f);
             }
             else if (albaFriendAdd == 2)
             {
-                totalAlbaReward = (ulong)((float)totalAlbaReward * 1.10f);
+                totalAlbaReward = (ulong)(totalAlbaReward * 1.10f);
             }
             else if (albaFriendAdd == 3)
             {
-                totalAlbaReward = (ulong)((float)totalAlbaReward * 1.15f);
+                totalAlbaReward = (ulong)(totalAlbaReward * 1.15f);
             }
             else if (albaFriendAdd == 4)
             {
-                totalAlbaReward = (ulong)((float)totalAlbaReward * 1.20f);
+                totalAlbaReward = (ulong)(totalAlbaReward * 1.20f);
             }
             else if (albaFriendAdd == 5)
             {
-                totalAlbaReward = (ulong)((float)totalAlbaReward * 1.25f);
+                totalAlbaReward = (ulong)(totalAlbaReward * 1.25f);
             }
             else if (albaFriendAdd == 6)
             {
-                totalAlbaReward = (ulong)((float)totalAlbaReward * 1.30f);
+                totalAlbaReward = (ulong)(totalAlbaReward * 1.30f);
             }
             else if (albaFriendAdd == 7)
             {
-                totalAlbaReward = (ulong)((float)totalAlbaReward * 1.35f);
+                totalAlbaReward = (ulong)(totalAlbaReward * 1.35f);
             }
             else if (albaFriendAdd == 8)
             {
-                totalAlbaReward = (ulong)((float)totalAlbaReward * 1.40f);
+                totalAlbaReward = (ulong)(totalAlbaReward * 1.40f);
             }
             else if (albaFriendAdd == 9)
             {
-                totalAlbaReward = (ulong)((float)totalAlbaReward * 1.45f);
+                totalAlbaReward = (ulong)(totalAlbaReward * 1.45f);
             }
             else if (albaFriendAdd == 10)
             {
-                totalAlbaReward = (ulong)((float)totalAlbaReward * 1.50f);
+                totalAlbaReward = (ulong)(totalAlbaReward * 1.50f);
             }
             else if (albaFriendAdd == 11)
             {
-                totalAlbaReward = (ulong)((float)totalAlbaReward * 1.55f);
+                totalAlbaReward = (ulong)(totalAlbaReward * 1.55f);
             }
             else if (albaFriendAdd == 12)
             {
-                totalAlbaReward = (ulong)((float)totalAlbaReward * 1.60f);
+                totalAlbaReward = (ulong)(totalAlbaReward * 1.60f);
             }
             else if (albaFriendAdd == 13)
             {
-                totalAlbaReward = (ulong)((float)totalAlbaReward * 1.65f);
+                totalAlbaReward = (ulong)(totalAlbaReward * 1.65f);
             }
             else if (albaFriendAdd == 14)
             {
-                totalAlbaReward = (ulong)((float)totalAlbaReward * 1.70f);
+                totalAlbaReward = (ulong)(totalAlbaReward * 1.70f);
             }
             else if (albaFriendAdd == 15)
             {
-                totalAlbaReward = (ulong)((float)totalAlbaReward * 1.75f);
+                totalAlbaReward = (ulong)(totalAlbaReward * 1.75f);
             }
             else if (albaFriendAdd == 16)
             {
-                totalAlbaReward = (ulong)((float)totalAlbaReward * 1.80f);
+                totalAlbaReward = (ulong)(totalAlbaReward * 1.80f);
             }
             else if (albaFriendAdd == 17)
             {
-                totalAlbaReward = (ulong)((float)totalAlbaReward * 1.85f);
+                totalAlbaReward = (ulong)(totalAlbaReward * 1.85f);
             }
             else if (albaFriendAdd == 18)
             {
-                totalAlbaReward = (ulong)((float)totalAlbaReward * 1.90f);
+                totalAlbaReward = (ulong)(totalAlbaReward * 1.90f);
             }
             else if (albaFriendAdd == 19)
             {
-                totalAlbaReward = (ulong)((float)totalAlbaReward * 1.95f);
+                totalAlbaReward = (ulong)(totalAlbaReward * 1.95f);
             }
             else if (albaFriendAdd == 20)
             {
-                totalAlbaReward = (ulong)((float)totalAlbaReward * 2.00f);
+                totalAlbaReward = (ulong)(totalAlbaReward * 2.00f);
             }
         }
 

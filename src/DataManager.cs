@@ -865,10 +865,10 @@ public class DataManager : MonoBehaviour
     /// </summary>
     public string ChangeNumber(int nGold)
     {
-        h_millon_Money = (uint)(nGold / (long)h_million); //억
-        t_thousand_Money = (uint)(nGold % (long)h_million); //억 이상 제거
+        h_millon_Money = (uint)(nGold / h_million); //억
+        t_thousand_Money = (uint)(nGold % h_million); //억 이상 제거
         t_thousand_Money = t_thousand_Money / t_thousand; //만
-        one_Money = (uint)(nGold % (long)h_million); //억 이상 제거
+        one_Money = (uint)(nGold % h_million); //억 이상 제거
         one_Money = one_Money % t_thousand; //만 이상 제거
         one_Money = one_Money / one;
 
