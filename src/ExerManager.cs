@@ -2564,7 +2564,7 @@ public class ExerManager : MonoBehaviour
 
         // The price is paid from the health currency, not from gold. It is read once for the whole
         // loop.
-        ulong hGold = dataMgr.GetHealth();
+        ulong health = dataMgr.GetHealth();
         int b = dataMgr.GetBodyState();
         bool active = false;
 
@@ -2600,7 +2600,7 @@ public class ExerManager : MonoBehaviour
                         // A button in the active group is enabled only when the health balance
                         // covers its current price. For example, with 100 health and exercise 0 at
                         // level 5 (price 85) it is enabled, and at level 6 (price 135) it is not.
-                        if (hGold >= exerUpgrade[i])
+                        if (health >= exerUpgrade[i])
                         {
                             if (!exerBtns[i].interactable)
                             {
@@ -2642,7 +2642,7 @@ public class ExerManager : MonoBehaviour
                     if (i >= 4 && i <= 7)
                     {
                         #region 골드로 운동하기
-                        if (hGold >= exerUpgrade[i])
+                        if (health >= exerUpgrade[i])
                         {
                             if (!exerBtns[i].interactable)
                             {
@@ -2681,7 +2681,7 @@ public class ExerManager : MonoBehaviour
                     if (i >= 8 && i <= 11)
                     {
                         #region 골드로 운동하기
-                        if (hGold >= exerUpgrade[i])
+                        if (health >= exerUpgrade[i])
                         {
                             if (!exerBtns[i].interactable)
                             {
@@ -2720,7 +2720,7 @@ public class ExerManager : MonoBehaviour
                     if (i >= 12 && i <= 15)
                     {
                         #region 골드로 운동하기
-                        if (hGold >= exerUpgrade[i])
+                        if (health >= exerUpgrade[i])
                         {
                             if (!exerBtns[i].interactable)
                             {
@@ -2759,7 +2759,7 @@ public class ExerManager : MonoBehaviour
                     if (i >= 16 && i <= 19)
                     {
                         #region 골드로 운동하기
-                        if (hGold >= exerUpgrade[i])
+                        if (health >= exerUpgrade[i])
                         {
                             if (!exerBtns[i].interactable)
                             {
@@ -2811,14 +2811,14 @@ public class ExerManager : MonoBehaviour
     {
         audioSource.PlayOneShot(exerGo, 3f); // 버튼을 클릭시 나오는 효과음
 
-        ulong hGold = dataMgr.GetHealth();
+        ulong health = dataMgr.GetHealth();
 
         // Nothing happens, apart from the click sound, when the balance is short. The button state
         // from SetExerData should normally prevent this call.
-        if (hGold >= exerUpgrade[num])
+        if (health >= exerUpgrade[num])
         {
-            hGold -= exerUpgrade[num];
-            dataMgr.SetHealth(hGold);
+            health -= exerUpgrade[num];
+            dataMgr.SetHealth(health);
             // The kcal per tap comes from the level being paid for, taken before the level is
             // raised. The raised level only affects the next purchase.
             currentExerKcal = exerKcal[num];
