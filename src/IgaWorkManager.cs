@@ -31,11 +31,9 @@ public class IgaWorkManager : MonoBehaviour {
         CheckID();
 
         // These handlers are assigned in Start, after the listeners are registered in Awake.
-        IgaworksUnityPluginAOS.onGetRewardInfo getRewardInfoHandler = new IgaworksUnityPluginAOS.onGetRewardInfo(mOnGetRewardInfo);
-        IgaworksUnityPluginAOS.OnGetRewardInfo = getRewardInfoHandler;
+        IgaworksUnityPluginAOS.OnGetRewardInfo = new IgaworksUnityPluginAOS.onGetRewardInfo(mOnGetRewardInfo);
 
-        IgaworksUnityPluginAOS.onClosedOfferwallPage closedOfferwallPageHandler = new IgaworksUnityPluginAOS.onClosedOfferwallPage(mOnClosedOfferwallPage);
-        IgaworksUnityPluginAOS.OnClosedOfferwallPage = closedOfferwallPageHandler;
+        IgaworksUnityPluginAOS.OnClosedOfferwallPage = new IgaworksUnityPluginAOS.onClosedOfferwallPage(mOnClosedOfferwallPage);
 
     }
 
